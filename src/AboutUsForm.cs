@@ -28,7 +28,7 @@ namespace DiskRecovery
 
             // Images load from this folder beside the executable. A missing file makes
             // Image.FromFile throw, so the constructor fails.
-            _pathicon = Application.StartupPath + @"\images\";
+            _pathicon = Application.StartupPath + @"/images/";
             InitializeComponent();
 
             // Set after InitializeComponent so it overrides the designer size. The positions below
@@ -40,7 +40,7 @@ namespace DiskRecovery
             pbClose.Top = 0;
             // Pins the close button to the top-right corner: 380 minus the button width.
             pbClose.Left = this.Width - pbClose.Width;
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm/close_01.png");
             pbClose.BackColor = Color.Transparent;
 
             //底部
@@ -54,7 +54,7 @@ namespace DiskRecovery
             //logo
             pbIcon.Top = 50;
             pbIcon.Left = 25;
-            pbIcon.BackgroundImage = Image.FromFile(_pathicon + @"childForm\logo.png");
+            pbIcon.BackgroundImage = Image.FromFile(_pathicon + @"childForm/logo.png");
 
             //标题
             lblCaption.Top = pbIcon.Top;
@@ -79,7 +79,7 @@ namespace DiskRecovery
         /// <param name="e"></param>
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm/close_01.png");
             pbClose.BackColor = Color.Transparent;
         }
 
@@ -90,7 +90,7 @@ namespace DiskRecovery
         /// <param name="e"></param>
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm\close_02.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm/close_02.png");
             pbClose.BackColor = Color.Red;
         }
 
@@ -102,7 +102,7 @@ namespace DiskRecovery
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
             // The pressed look stays until MouseLeave restores the normal image.
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm\close_03.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm/close_03.png");
             pbClose.BackColor = Color.FromArgb(255, 128, 128);
         }
 

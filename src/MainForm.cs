@@ -108,6 +108,7 @@ namespace DiskRecovery
             }
 
             string systemPath = Environment.GetFolderPath(Environment.SpecialFolder.System);
+            if (systemPath.Length == 0) systemPath = "/";   // Mono 下取不到系统目录，系统在根分区
             using (ManagementClass managementClass = new ManagementClass("Win32_DiskDrive"))
             {
                 ManagementObjectCollection managementObjCollection = managementClass.GetInstances();
@@ -129,7 +130,7 @@ namespace DiskRecovery
                             string logicalFileSystem = logicalInstance.Properties["FileSystem"].Value != null ? logicalInstance.Properties["FileSystem"].Value.ToString() : null;
                             string logicalFreeSpace = logicalInstance.Properties["FreeSpace"].Value != null ? logicalInstance.Properties["FreeSpace"].Value.ToString() : null;
 
-                            bool isSystem = (logicalDeviceID[0] == systemPath[0]);
+                            bool isSystem = systemPath.StartsWith(logicalDeviceID);
 
                             foreach (DrivesInfo info in driveInfoList)
                             {
@@ -225,18 +226,18 @@ namespace DiskRecovery
             {
                 DrivesInfo dd = tag as DrivesInfo;
                 if (dd.IsSystem)
-                    li.Icon1 = Image.FromFile(_pathicon + "normalMode\\partition_system.png");
+                    li.Icon1 = Image.FromFile(_pathicon + "normalMode/partition_system.png");
                 else if (dd.DriveType == DriveType.Removable)
-                    li.Icon1 = Image.FromFile(_pathicon + "normalMode\\partition_usb.png");
+                    li.Icon1 = Image.FromFile(_pathicon + "normalMode/partition_usb.png");
                 else
-                    li.Icon1 = Image.FromFile(_pathicon + "normalMode\\partition_ordinary.png");
+                    li.Icon1 = Image.FromFile(_pathicon + "normalMode/partition_ordinary.png");
             }
             else if (tag.ToString() == "桌面")
-                li.Icon1 = Image.FromFile(_pathicon + "normalMode\\partition_desktop.png");
+                li.Icon1 = Image.FromFile(_pathicon + "normalMode/partition_desktop.png");
             else if (tag.ToString() == "回收站")
-                li.Icon1 = Image.FromFile(_pathicon + "normalMode\\partition_easybin.png");
+                li.Icon1 = Image.FromFile(_pathicon + "normalMode/partition_easybin.png");
             else
-                li.Icon1 = Image.FromFile(_pathicon + "normalMode\\partition_disk.png");
+                li.Icon1 = Image.FromFile(_pathicon + "normalMode/partition_disk.png");
             li.Text1 = text1;
             li.Text2 = text2;
             li.Text3 = text3;
@@ -292,7 +293,7 @@ namespace DiskRecovery
             this.MaximizedBounds = Screen.PrimaryScreen.WorkingArea;
             this.Text = Program.Name;
 
-            _pathicon = System.Windows.Forms.Application.StartupPath + "\\images\\";
+            _pathicon = System.Windows.Forms.Application.StartupPath + "/images/";
 
             FormSizeInit();
             PageInit();
@@ -374,13 +375,13 @@ namespace DiskRecovery
         {
             if (this.WindowState == FormWindowState.Normal)
             {
-                pbMax.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\maximized.png");
+                pbMax.BackgroundImage = Image.FromFile(_pathicon + "mainForm/maximized.png");
                 pbMax.BackColor = System.Drawing.Color.Transparent;
                 workPanel.Left = (middlePanel.Width - workPanel.Width) / 2;
             }
             else if (this.WindowState == FormWindowState.Maximized)
             {
-                pbMax.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\normal.png");
+                pbMax.BackgroundImage = Image.FromFile(_pathicon + "mainForm/normal.png");
                 pbMax.BackColor = System.Drawing.Color.Transparent;
                 workPanel.Left = (middlePanel.Width - workPanel.Width) / 2;
             }
@@ -388,8 +389,8 @@ namespace DiskRecovery
 
         private void PageInit()
         {
-            topPanel.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\top.png");
-            bottomPanel.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\bottom.png");
+            topPanel.BackgroundImage = Image.FromFile(_pathicon + "mainForm/top.png");
+            bottomPanel.BackgroundImage = Image.FromFile(_pathicon + "mainForm/bottom.png");
 
             PageInit_Top();
             PageInit_Bottom();
@@ -398,36 +399,36 @@ namespace DiskRecovery
 
         private void PageInit_Top()
         {
-            lblLogo.Icon = Image.FromFile(_pathicon + "mainForm\\logo.png");
+            lblLogo.Icon = Image.FromFile(_pathicon + "mainForm/logo.png");
             lblLogo.BackColor = System.Drawing.Color.Transparent;
             lblLogo.TextText = Program.Name;
 
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + "mainForm/close_01.png");
             pbClose.BackColor = System.Drawing.Color.Transparent;
-            pbMin.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\minimized.png");
+            pbMin.BackgroundImage = Image.FromFile(_pathicon + "mainForm/minimized.png");
             pbMin.BackColor = System.Drawing.Color.Transparent;
-            pbSet.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\set.png");
+            pbSet.BackgroundImage = Image.FromFile(_pathicon + "mainForm/set.png");
             pbSet.BackColor = System.Drawing.Color.Transparent;
 
-            lblUser.Icon = Image.FromFile(_pathicon + "mainForm\\user_01.png");
+            lblUser.Icon = Image.FromFile(_pathicon + "mainForm/user_01.png");
             lblUser.BackColor = System.Drawing.Color.Transparent;
 
-            lblService.Icon = Image.FromFile(_pathicon + "mainForm\\service.png");
+            lblService.Icon = Image.FromFile(_pathicon + "mainForm/service.png");
             lblService.BackColor = System.Drawing.Color.Transparent;
             lblService.Visible = false;
         }
 
         private void PageInit_Bottom()
         {
-            lblWebsite.Icon = Image.FromFile(_pathicon + "mainForm\\website_01.png");
+            lblWebsite.Icon = Image.FromFile(_pathicon + "mainForm/website_01.png");
             lblWebsite.TextColor = _bottomLeaveColor;
-            lblConsultant.Icon = Image.FromFile(_pathicon + "mainForm\\consultant_01.png");
+            lblConsultant.Icon = Image.FromFile(_pathicon + "mainForm/consultant_01.png");
             lblConsultant.TextColor = _bottomLeaveColor;
-            lblDiskCloning.Icon = Image.FromFile(_pathicon + "mainForm\\clone_01.png");
+            lblDiskCloning.Icon = Image.FromFile(_pathicon + "mainForm/clone_01.png");
             lblDiskCloning.TextColor = _bottomLeaveColor;
-            lblReturn.Icon = Image.FromFile(_pathicon + "mainForm\\return_01.png");
+            lblReturn.Icon = Image.FromFile(_pathicon + "mainForm/return_01.png");
             lblReturn.TextColor = _bottomLeaveColor;
-            lblHome.Icon = Image.FromFile(_pathicon + "mainForm\\home_01.png");
+            lblHome.Icon = Image.FromFile(_pathicon + "mainForm/home_01.png");
             lblHome.TextColor = _bottomLeaveColor;
 
             if (_isNormalMode)
@@ -442,7 +443,7 @@ namespace DiskRecovery
                 lblSwitchMode.Text = "标准模式";
                 lblSwitchMode.Left = 227;
             }
-            lblNext.Icon = Image.FromFile(_pathicon + "mainForm\\next_01.png");
+            lblNext.Icon = Image.FromFile(_pathicon + "mainForm/next_01.png");
             lblNext.TextText = "下一步";
             lblNext.TextColor = _nextTextLeaveColor;
             lblNext.BackColor = _nextLeaveColor;
@@ -730,7 +731,7 @@ namespace DiskRecovery
             {
                 lblReturn.Visible = true;
 
-                lblNext.Icon = Image.FromFile(_pathicon + "mainForm\\next_01.png");
+                lblNext.Icon = Image.FromFile(_pathicon + "mainForm/next_01.png");
                 lblNext.TextText = "下一步";
                 lblNext.TextColor = _nextTextLeaveColor;
                 lblNext.BackColor = _nextLeaveColor;
@@ -764,7 +765,7 @@ namespace DiskRecovery
             {
                 msgPanel.Visible = true;
 
-                lblNext.Icon = Image.FromFile(_pathicon + "mainForm\\next_01.png");
+                lblNext.Icon = Image.FromFile(_pathicon + "mainForm/next_01.png");
                 lblNext.TextText = "下一步";
                 lblNext.TextColor = _nextTextLeaveColor;
                 lblNext.BackColor = _nextLeaveColor;
@@ -781,7 +782,7 @@ namespace DiskRecovery
             {
                 lblReturn.Visible = true;
 
-                lblNext.Icon = Image.FromFile(_pathicon + "mainForm\\next_01.png");
+                lblNext.Icon = Image.FromFile(_pathicon + "mainForm/next_01.png");
                 lblNext.TextText = "下一步";
                 lblNext.TextColor = _nextTextLeaveColor;
                 lblNext.BackColor = _nextLeaveColor;
@@ -853,19 +854,19 @@ namespace DiskRecovery
 
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + "mainForm/close_01.png");
             pbClose.BackColor = System.Drawing.Color.Transparent;
         }
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\close_02.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + "mainForm/close_02.png");
             pbClose.BackColor = _closeEnterColor;
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + "mainForm\\close_02.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + "mainForm/close_02.png");
             pbClose.BackColor = _closeDownColor;
         }
 
@@ -941,60 +942,60 @@ namespace DiskRecovery
 
         private void lblWebsite_MouseLeave(object sender, EventArgs e)
         {
-            lblWebsite.Icon = Image.FromFile(_pathicon + "mainForm\\website_01.png");
+            lblWebsite.Icon = Image.FromFile(_pathicon + "mainForm/website_01.png");
             lblWebsite.TextColor = _bottomLeaveColor;
         }
 
         private void lblWebsite_MouseEnter(object sender, EventArgs e)
         {
-            lblWebsite.Icon = Image.FromFile(_pathicon + "mainForm\\website_02.png");
+            lblWebsite.Icon = Image.FromFile(_pathicon + "mainForm/website_02.png");
             lblWebsite.TextColor = _bottomEnterColor;
         }
 
         private void lblConsultant_MouseLeave(object sender, EventArgs e)
         {
-            lblConsultant.Icon = Image.FromFile(_pathicon + "mainForm\\consultant_01.png");
+            lblConsultant.Icon = Image.FromFile(_pathicon + "mainForm/consultant_01.png");
             lblConsultant.TextColor = _bottomLeaveColor;
         }
 
         private void lblConsultant_MouseEnter(object sender, EventArgs e)
         {
-            lblConsultant.Icon = Image.FromFile(_pathicon + "mainForm\\consultant_02.png");
+            lblConsultant.Icon = Image.FromFile(_pathicon + "mainForm/consultant_02.png");
             lblConsultant.TextColor = _bottomEnterColor;
         }
 
         private void lblDiskCloning_MouseLeave(object sender, EventArgs e)
         {
-            lblDiskCloning.Icon = Image.FromFile(_pathicon + "mainForm\\clone_01.png");
+            lblDiskCloning.Icon = Image.FromFile(_pathicon + "mainForm/clone_01.png");
             lblDiskCloning.TextColor = _bottomLeaveColor;
         }
 
         private void lblDiskCloning_MouseEnter(object sender, EventArgs e)
         {
-            lblDiskCloning.Icon = Image.FromFile(_pathicon + "mainForm\\clone_02.png");
+            lblDiskCloning.Icon = Image.FromFile(_pathicon + "mainForm/clone_02.png");
             lblDiskCloning.TextColor = _bottomEnterColor;
         }
         private void lblReturn_MouseLeave(object sender, EventArgs e)
         {
-            lblReturn.Icon = Image.FromFile(_pathicon + "mainForm\\return_01.png");
+            lblReturn.Icon = Image.FromFile(_pathicon + "mainForm/return_01.png");
             lblReturn.TextColor = _bottomLeaveColor;
         }
 
         private void lblReturn_MouseEnter(object sender, EventArgs e)
         {
-            lblReturn.Icon = Image.FromFile(_pathicon + "mainForm\\return_02.png");
+            lblReturn.Icon = Image.FromFile(_pathicon + "mainForm/return_02.png");
             lblReturn.TextColor = _bottomEnterColor;
         }
 
         private void lblHome_MouseLeave(object sender, EventArgs e)
         {
-            lblHome.Icon = Image.FromFile(_pathicon + "mainForm\\home_01.png");
+            lblHome.Icon = Image.FromFile(_pathicon + "mainForm/home_01.png");
             lblHome.TextColor = _bottomLeaveColor;
         }
 
         private void lblHome_MouseEnter(object sender, EventArgs e)
         {
-            lblHome.Icon = Image.FromFile(_pathicon + "mainForm\\home_02.png");
+            lblHome.Icon = Image.FromFile(_pathicon + "mainForm/home_02.png");
             lblHome.TextColor = _bottomEnterColor;
         }
 
@@ -1002,7 +1003,7 @@ namespace DiskRecovery
         {
             if (lblNext.TextText == "下一步")
             {
-                lblNext.Icon = Image.FromFile(_pathicon + "mainForm\\next_01.png");
+                lblNext.Icon = Image.FromFile(_pathicon + "mainForm/next_01.png");
             }
             lblNext.TextColor = _nextTextLeaveColor;
             lblNext.BackColor = _nextLeaveColor;
@@ -1012,7 +1013,7 @@ namespace DiskRecovery
         {
             if (lblNext.TextText == "下一步")
             {
-                lblNext.Icon = Image.FromFile(_pathicon + "mainForm\\next_02.png");
+                lblNext.Icon = Image.FromFile(_pathicon + "mainForm/next_02.png");
             }
             lblNext.TextColor = _nextTextEnterColor;
             lblNext.BackColor = _nextEnterColor;
@@ -1191,7 +1192,7 @@ namespace DiskRecovery
             int labelUserWidth = lblUser.Width;
             lblUser.TextText = "未登录";
             int labelUserWidth2 = lblUser.Width;
-            lblUser.Icon = Image.FromFile(_pathicon + "mainForm\\user_01.png");
+            lblUser.Icon = Image.FromFile(_pathicon + "mainForm/user_01.png");
             lblUser.BackColor = System.Drawing.Color.Transparent;
             lblUser.Left = lblUser.Left + (labelUserWidth - labelUserWidth2);
             lblService.Left = lblService.Left + (labelUserWidth - labelUserWidth2);

@@ -106,7 +106,7 @@ namespace DiskRecovery
         /// </summary>
         private void FormInit(string text, string caption, MsgFormButtons buttons, MsgFormIcon icon, bool isRetry)
         {
-            _pathicon = Application.StartupPath + @"\images\";
+            _pathicon = Application.StartupPath + @"/images/";
 
             this.Text = caption;
 
@@ -121,7 +121,7 @@ namespace DiskRecovery
             // 关闭按钮
             pbClose.Top = 0;
             pbClose.Left = this.Width - pbClose.Width;
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm\\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm/close_01.png");
             pbClose.BackColor = Color.Transparent;
 
             // 下方条
@@ -170,7 +170,7 @@ namespace DiskRecovery
                 lblCaption.Visible = true;
                 checkPanel.Visible = false;
 
-                pbIcon.BackgroundImage = Image.FromFile(_pathicon + "childForm\\information.png");
+                pbIcon.BackgroundImage = Image.FromFile(_pathicon + "childForm/information.png");
                 lblText.Text = text;
                 lblCaption.Text = caption;
             }
@@ -184,7 +184,7 @@ namespace DiskRecovery
                 // 关闭按钮
                 pbClose.Top = 0;
                 pbClose.Left = this.Width - pbClose.Width;
-                pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm\\close_01.png");
+                pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm/close_01.png");
                 pbClose.BackColor = Color.Transparent;
 
                 // 下方条
@@ -229,7 +229,7 @@ namespace DiskRecovery
                 lblCaption.Visible = true;
                 checkPanel.Visible = true;
 
-                pbIcon.BackgroundImage = Image.FromFile(_pathicon + "childForm\\information.png");
+                pbIcon.BackgroundImage = Image.FromFile(_pathicon + "childForm/information.png");
                 lblText.Text = text;
                 lblCaption.Text = caption;
             }
@@ -248,7 +248,7 @@ namespace DiskRecovery
                 lblCaption.Visible = true;
                 checkPanel.Visible = false;
 
-                pbIcon.BackgroundImage = Image.FromFile(_pathicon + "childForm\\warning.png");
+                pbIcon.BackgroundImage = Image.FromFile(_pathicon + "childForm/warning.png");
                 lblCaption.Text = caption;
             }
             else if(IconType == MsgFormIcon.None)
@@ -277,19 +277,19 @@ namespace DiskRecovery
         {
             // Each hover or press state reloads its image from disk, so all three close images
             // must exist beside the executable.
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm\\close_01.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm/close_01.png");
             pbClose.BackColor = Color.Transparent;
         }
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm\\close_02.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm/close_02.png");
             pbClose.BackColor = Color.Red;
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
-            pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm\\close_03.png");
+            pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm/close_03.png");
             pbClose.BackColor = Color.FromArgb(255, 128, 128);
         }
 

@@ -26,43 +26,43 @@ namespace DiskRecovery
 
             // StartupPath has no trailing separator, so the backslash here is what lets the icon
             // names below be appended directly.
-            _pathicon = Application.StartupPath + @"\images\";//设置图标的绝对地址
+            _pathicon = Application.StartupPath + @"/images/";//设置图标的绝对地址
 
             _scanningInfo = scanningInfo;
             _nextForm = nextForm;
 
             // Image.FromFile throws if the file is missing, so every icon under images\normalMode
             // must ship with the program or the form cannot be built.
-            this.lblRemoveFile.Icon = Image.FromFile(_pathicon + "normalMode\\RemoveFile_01.png");
+            this.lblRemoveFile.Icon = Image.FromFile(_pathicon + "normalMode/RemoveFile_01.png");
             this.lblRemoveFile.BackColor = _btnLeaveBackColor;
             this.lblRemoveFile.TextColor = _btnLeaveTextColor;
             // The border reuses the hover fill colour, so the outline and the hover background
             // always match.
             this.lblRemoveFile.BorderColor = _btnEnterBackColor;
 
-            this.lblFormat.Icon = Image.FromFile(_pathicon + "normalMode\\Format_01.png");
+            this.lblFormat.Icon = Image.FromFile(_pathicon + "normalMode/Format_01.png");
             this.lblFormat.BackColor = _btnLeaveBackColor;
             this.lblFormat.TextColor = _btnLeaveTextColor;
             this.lblFormat.BorderColor = _btnEnterBackColor;
 
-            this.lblMobile.Icon = Image.FromFile(_pathicon + "normalMode\\Mobile_01.png");
+            this.lblMobile.Icon = Image.FromFile(_pathicon + "normalMode/Mobile_01.png");
             this.lblMobile.BackColor = _btnLeaveBackColor;
             this.lblMobile.TextColor = _btnLeaveTextColor;
             this.lblMobile.BorderColor = _btnEnterBackColor;
 
-            this.lblRecycleBin.Icon = Image.FromFile(_pathicon + "normalMode\\RecycleBin_01.png");
+            this.lblRecycleBin.Icon = Image.FromFile(_pathicon + "normalMode/RecycleBin_01.png");
             this.lblRecycleBin.BackColor = _btnLeaveBackColor;
             this.lblRecycleBin.TextColor = _btnLeaveTextColor;
             this.lblRecycleBin.BorderColor = _btnEnterBackColor;
 
             // The bad-sector tile uses the LostPartitions icon files. Its Leave, Enter and Down
             // handlers must use the same names.
-            this.lblHDDRegenerator.Icon = Image.FromFile(_pathicon + "normalMode\\LostPartitions_01.png");//硬盘坏道
+            this.lblHDDRegenerator.Icon = Image.FromFile(_pathicon + "normalMode/LostPartitions_01.png");//硬盘坏道
             this.lblHDDRegenerator.BackColor = _btnLeaveBackColor;
             this.lblHDDRegenerator.TextColor = _btnLeaveTextColor;
             this.lblHDDRegenerator.BorderColor = _btnEnterBackColor;
 
-            this.lblMagicUneraser.Icon = Image.FromFile(_pathicon + "normalMode\\MagicUneraser_01.png");
+            this.lblMagicUneraser.Icon = Image.FromFile(_pathicon + "normalMode/MagicUneraser_01.png");
             this.lblMagicUneraser.BackColor = _btnLeaveBackColor;
             this.lblMagicUneraser.TextColor = _btnLeaveTextColor;
             this.lblMagicUneraser.BorderColor = _btnEnterBackColor;
@@ -82,14 +82,14 @@ namespace DiskRecovery
         {
             // Icons ending in _01 are the idle look and icons ending in _02 are the hover look.
             // Every tile follows this pair.
-            this.lblRemoveFile.Icon = Image.FromFile(_pathicon + "normalMode\\RemoveFile_01.png");
+            this.lblRemoveFile.Icon = Image.FromFile(_pathicon + "normalMode/RemoveFile_01.png");
             this.lblRemoveFile.BackColor = _btnLeaveBackColor;
             this.lblRemoveFile.TextColor = _btnLeaveTextColor;
         }
 
         private void lblRemoveFile_MouseEnter(object sender, EventArgs e)
         {
-            this.lblRemoveFile.Icon = Image.FromFile(_pathicon + "normalMode\\RemoveFile_02.png");
+            this.lblRemoveFile.Icon = Image.FromFile(_pathicon + "normalMode/RemoveFile_02.png");
             this.lblRemoveFile.BackColor = _btnEnterBackColor;
             this.lblRemoveFile.TextColor = _btnEnterTextColor;
         }
@@ -100,70 +100,70 @@ namespace DiskRecovery
         /// </summary>
         private void lblRemoveFile_MouseDown(object sender, MouseEventArgs e)
         {
-            this.lblRemoveFile.Icon = Image.FromFile(_pathicon + "normalMode\\RemoveFile_02.png");
+            this.lblRemoveFile.Icon = Image.FromFile(_pathicon + "normalMode/RemoveFile_02.png");
             this.lblRemoveFile.BackColor = _btnEnterBackColor;
             this.lblRemoveFile.TextColor = _btnEnterTextColor;
         }
 
         private void lblFormat_MouseLeave(object sender, EventArgs e)
         {
-            this.lblFormat.Icon = Image.FromFile(_pathicon + "normalMode\\Format_01.png");
+            this.lblFormat.Icon = Image.FromFile(_pathicon + "normalMode/Format_01.png");
             this.lblFormat.BackColor = _btnLeaveBackColor;
             this.lblFormat.TextColor = _btnLeaveTextColor;
         }
 
         private void lblFormat_MouseEnter(object sender, EventArgs e)
         {
-            this.lblFormat.Icon = Image.FromFile(_pathicon + "normalMode\\Format_02.png");
+            this.lblFormat.Icon = Image.FromFile(_pathicon + "normalMode/Format_02.png");
             this.lblFormat.BackColor = _btnEnterBackColor;
             this.lblFormat.TextColor = _btnEnterTextColor;
         }
 
         private void lblFormat_MouseDown(object sender, MouseEventArgs e)
         {
-            this.lblFormat.Icon = Image.FromFile(_pathicon + "normalMode\\Format_02.png");
+            this.lblFormat.Icon = Image.FromFile(_pathicon + "normalMode/Format_02.png");
             this.lblFormat.BackColor = _btnEnterBackColor;
             this.lblFormat.TextColor = _btnEnterTextColor;
         }
 
         private void lblMobile_MouseLeave(object sender, EventArgs e)
         {
-            this.lblMobile.Icon = Image.FromFile(_pathicon + "normalMode\\Mobile_01.png");
+            this.lblMobile.Icon = Image.FromFile(_pathicon + "normalMode/Mobile_01.png");
             this.lblMobile.BackColor = _btnLeaveBackColor;
             this.lblMobile.TextColor = _btnLeaveTextColor;
         }
 
         private void lblMobile_MouseEnter(object sender, EventArgs e)
         {
-            this.lblMobile.Icon = Image.FromFile(_pathicon + "normalMode\\Mobile_02.png");
+            this.lblMobile.Icon = Image.FromFile(_pathicon + "normalMode/Mobile_02.png");
             this.lblMobile.BackColor = _btnEnterBackColor;
             this.lblMobile.TextColor = _btnEnterTextColor;
         }
 
         private void lblMobile_MouseDown(object sender, MouseEventArgs e)
         {
-            this.lblMobile.Icon = Image.FromFile(_pathicon + "normalMode\\Mobile_02.png");
+            this.lblMobile.Icon = Image.FromFile(_pathicon + "normalMode/Mobile_02.png");
             this.lblMobile.BackColor = _btnEnterBackColor;
             this.lblMobile.TextColor = _btnEnterTextColor;
         }
 
         private void lblRecycleBin_MouseLeave(object sender, EventArgs e)
         {
-            this.lblRecycleBin.Icon = Image.FromFile(_pathicon + "normalMode\\RecycleBin_01.png");
+            this.lblRecycleBin.Icon = Image.FromFile(_pathicon + "normalMode/RecycleBin_01.png");
             this.lblRecycleBin.BackColor = _btnLeaveBackColor;
             this.lblRecycleBin.TextColor = _btnLeaveTextColor;
         }
 
         private void lblRecycleBin_MouseEnter(object sender, EventArgs e)
         {
-            this.lblRecycleBin.Icon = Image.FromFile(_pathicon + "normalMode\\RecycleBin_02.png");
+            this.lblRecycleBin.Icon = Image.FromFile(_pathicon + "normalMode/RecycleBin_02.png");
             this.lblRecycleBin.BackColor = _btnEnterBackColor;
             this.lblRecycleBin.TextColor = _btnEnterTextColor;
         }
 
         private void lblRecycleBin_MouseDown(object sender, MouseEventArgs e)
         {
-            this.lblRecycleBin.Icon = Image.FromFile(_pathicon + "normalMode\\RecycleBin_02.png");
+            this.lblRecycleBin.Icon = Image.FromFile(_pathicon + "normalMode/RecycleBin_02.png");
             this.lblRecycleBin.BackColor = _btnEnterBackColor;
             this.lblRecycleBin.TextColor = _btnEnterTextColor;
         }
@@ -171,7 +171,7 @@ namespace DiskRecovery
         private void lblHDDRegenerator_MouseLeave(object sender, EventArgs e)
         {
 
-            this.lblHDDRegenerator.Icon = Image.FromFile(_pathicon + "normalMode\\LostPartitions_01.png");
+            this.lblHDDRegenerator.Icon = Image.FromFile(_pathicon + "normalMode/LostPartitions_01.png");
             this.lblHDDRegenerator.BackColor = _btnLeaveBackColor;
             this.lblHDDRegenerator.TextColor = _btnLeaveTextColor;
         }
@@ -179,7 +179,7 @@ namespace DiskRecovery
         private void lblHDDRegenerator_MouseEnter(object sender, EventArgs e)
         {
 
-            this.lblHDDRegenerator.Icon = Image.FromFile(_pathicon + "normalMode\\LostPartitions_02.png");
+            this.lblHDDRegenerator.Icon = Image.FromFile(_pathicon + "normalMode/LostPartitions_02.png");
             this.lblHDDRegenerator.BackColor = _btnEnterBackColor;
             this.lblHDDRegenerator.TextColor = _btnEnterTextColor;
         }
@@ -187,7 +187,7 @@ namespace DiskRecovery
         private void lblHDDRegenerator_MouseDown(object sender, MouseEventArgs e)
         {
 
-            this.lblHDDRegenerator.Icon = Image.FromFile(_pathicon + "normalMode\\LostPartitions_02.png");
+            this.lblHDDRegenerator.Icon = Image.FromFile(_pathicon + "normalMode/LostPartitions_02.png");
             this.lblHDDRegenerator.BackColor = _btnEnterBackColor;
             this.lblHDDRegenerator.TextColor = _btnEnterTextColor;
         }
@@ -195,7 +195,7 @@ namespace DiskRecovery
         private void lblMagicUneraser_MouseLeave(object sender, EventArgs e)
         {
 
-            this.lblMagicUneraser.Icon = Image.FromFile(_pathicon + "normalMode\\MagicUneraser_01.png");
+            this.lblMagicUneraser.Icon = Image.FromFile(_pathicon + "normalMode/MagicUneraser_01.png");
             this.lblMagicUneraser.BackColor = _btnLeaveBackColor;
             this.lblMagicUneraser.TextColor = _btnLeaveTextColor;
         }
@@ -203,7 +203,7 @@ namespace DiskRecovery
         private void lblMagicUneraser_MouseEnter(object sender, EventArgs e)
         {
 
-            this.lblMagicUneraser.Icon = Image.FromFile(_pathicon + "normalMode\\MagicUneraser_02.png");
+            this.lblMagicUneraser.Icon = Image.FromFile(_pathicon + "normalMode/MagicUneraser_02.png");
             this.lblMagicUneraser.BackColor = _btnEnterBackColor;
             this.lblMagicUneraser.TextColor = _btnEnterTextColor;
         }
@@ -211,7 +211,7 @@ namespace DiskRecovery
         private void lblMagicUneraser_MouseDown(object sender, MouseEventArgs e)
         {
 
-            this.lblMagicUneraser.Icon = Image.FromFile(_pathicon + "normalMode\\MagicUneraser_02.png");
+            this.lblMagicUneraser.Icon = Image.FromFile(_pathicon + "normalMode/MagicUneraser_02.png");
             this.lblMagicUneraser.BackColor = _btnEnterBackColor;
             this.lblMagicUneraser.TextColor = _btnEnterTextColor;
         }

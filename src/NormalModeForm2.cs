@@ -23,16 +23,16 @@ namespace DiskRecovery
         {
             // Must run first, because it creates zoomControlEx1 and headItem used below.
             InitializeComponent();
-            _pathicon = Application.StartupPath + "\\images\\";
+            _pathicon = Application.StartupPath + "/images/";
             _scanningInfo = scanningInfo;
             _nextForm = nextForm;
             headItem.BackColor = Color.WhiteSmoke;
          
             // Image.FromFile throws if an icon is missing from the images folder beside the
             // executable.
-            zoomControlEx1.CheckedIcon = Image.FromFile(_pathicon + "normalMode\\right_down.png");
-            zoomControlEx1.UncheckIcon = Image.FromFile(_pathicon + "normalMode\\right.png");
-            zoomControlEx1.ItemCheckedIcon = Image.FromFile(_pathicon + "normalMode\\checked_arrow.png");
+            zoomControlEx1.CheckedIcon = Image.FromFile(_pathicon + "normalMode/right_down.png");
+            zoomControlEx1.UncheckIcon = Image.FromFile(_pathicon + "normalMode/right.png");
+            zoomControlEx1.ItemCheckedIcon = Image.FromFile(_pathicon + "normalMode/checked_arrow.png");
             zoomControlEx1.ItemCheckedColor = Color.FromArgb(110, 200, 230);
             zoomControlEx1.ItemEnterColor = Color.FromArgb(190, 240, 247);
             zoomControlEx1.ItemLeaveColor = Color.Transparent;
@@ -66,8 +66,8 @@ namespace DiskRecovery
                 }
                 int iconId = -1;
                 MainForm.ListItemEx_Add(zoomControlEx1, drivesInfo.VolumeName + "(" + drivesInfo.Name + ")", drivesInfo.FileSystem,
-                    MainForm.GetSizeString(drivesInfo.Size),
-                    MainForm.GetSizeString(drivesInfo.FreeSpace), drivesInfo, false, iconId);
+                    MainForm.GetSizeString(drivesInfo.Size, 2, ""),
+                    MainForm.GetSizeString(drivesInfo.FreeSpace, 2, ""), drivesInfo, false, iconId);
             }
             // Rows added above appear only after this call.
             zoomControlEx1.UpdateItem();

@@ -21,53 +21,53 @@ namespace DiskRecovery
         public NormalModeForm3(ScanInfo scanningInfo, MainForm.FormOperation nextForm)
         {
             InitializeComponent();
-            _pathicon = Application.StartupPath + "\\images\\";
+            _pathicon = Application.StartupPath + "/images/";
             _scanningInfo = scanningInfo;
             _nextForm = nextForm;
 
             // Image.FromFile throws if an icon is missing from the images folder beside the
             // executable. Each box loads its own copy of the shared check icons.
-            ckbAllFile.CheckedIcon = Image.FromFile(_pathicon + "normalMode\\checked.png");
-            ckbAllFile.UncheckIcon = Image.FromFile(_pathicon + "normalMode\\uncheck.png");
-            ckbAllFile.Icon = Image.FromFile(_pathicon + "normalMode\\allfile.png");
+            ckbAllFile.CheckedIcon = Image.FromFile(_pathicon + "normalMode/checked.png");
+            ckbAllFile.UncheckIcon = Image.FromFile(_pathicon + "normalMode/uncheck.png");
+            ckbAllFile.Icon = Image.FromFile(_pathicon + "normalMode/allfile.png");
             // These texts are assigned after InitializeComponent, so they replace the designer's
             // texts and are the ones shown.
             ckbAllFile.TitleText = "选择所有类型";
             ckbAllFile.DescriptionText = "扫描所有类型文件，如不清楚找回的文件类型，请勾选此项选项";
 
-            ckbPicture.CheckedIcon = Image.FromFile(_pathicon + "normalMode\\checked.png");
-            ckbPicture.UncheckIcon = Image.FromFile(_pathicon + "normalMode\\uncheck.png");
-            ckbPicture.Icon = Image.FromFile(_pathicon + "normalMode\\picture.png");
+            ckbPicture.CheckedIcon = Image.FromFile(_pathicon + "normalMode/checked.png");
+            ckbPicture.UncheckIcon = Image.FromFile(_pathicon + "normalMode/uncheck.png");
+            ckbPicture.Icon = Image.FromFile(_pathicon + "normalMode/picture.png");
             ckbPicture.TitleText = "图片";
             ckbPicture.DescriptionText = "常用的图片文件和图片,包括jpg,png,gif等";
 
-            ckbDocument.CheckedIcon = Image.FromFile(_pathicon + "normalMode\\checked.png");
-            ckbDocument.UncheckIcon = Image.FromFile(_pathicon + "normalMode\\uncheck.png");
-            ckbDocument.Icon = Image.FromFile(_pathicon + "normalMode\\document.png");
+            ckbDocument.CheckedIcon = Image.FromFile(_pathicon + "normalMode/checked.png");
+            ckbDocument.UncheckIcon = Image.FromFile(_pathicon + "normalMode/uncheck.png");
+            ckbDocument.Icon = Image.FromFile(_pathicon + "normalMode/document.png");
             ckbDocument.TitleText = "文档";
             ckbDocument.DescriptionText = "文档类文件如office PDF等,包括doc,xls,ppt等";
 
-            ckbRAR.CheckedIcon = Image.FromFile(_pathicon + "normalMode\\checked.png");
-            ckbRAR.UncheckIcon = Image.FromFile(_pathicon + "normalMode\\uncheck.png");
-            ckbRAR.Icon = Image.FromFile(_pathicon + "normalMode\\rar.png");
+            ckbRAR.CheckedIcon = Image.FromFile(_pathicon + "normalMode/checked.png");
+            ckbRAR.UncheckIcon = Image.FromFile(_pathicon + "normalMode/uncheck.png");
+            ckbRAR.Icon = Image.FromFile(_pathicon + "normalMode/rar.png");
             ckbRAR.TitleText = "压缩";
             ckbRAR.DescriptionText = "常用的压缩文件,包括rar,zip,7z,cab等";
 
-            ckbAudio.CheckedIcon = Image.FromFile(_pathicon + "normalMode\\checked.png");
-            ckbAudio.UncheckIcon = Image.FromFile(_pathicon + "normalMode\\uncheck.png");
-            ckbAudio.Icon = Image.FromFile(_pathicon + "normalMode\\audio.png");
+            ckbAudio.CheckedIcon = Image.FromFile(_pathicon + "normalMode/checked.png");
+            ckbAudio.UncheckIcon = Image.FromFile(_pathicon + "normalMode/uncheck.png");
+            ckbAudio.Icon = Image.FromFile(_pathicon + "normalMode/audio.png");
             ckbAudio.TitleText = "音频";
             ckbAudio.DescriptionText = "常用的音乐和语音文件,包括mp3,wma等";
 
-            ckbVideo.CheckedIcon = Image.FromFile(_pathicon + "normalMode\\checked.png");
-            ckbVideo.UncheckIcon = Image.FromFile(_pathicon + "normalMode\\uncheck.png");
-            ckbVideo.Icon = Image.FromFile(_pathicon + "normalMode\\video.png");
+            ckbVideo.CheckedIcon = Image.FromFile(_pathicon + "normalMode/checked.png");
+            ckbVideo.UncheckIcon = Image.FromFile(_pathicon + "normalMode/uncheck.png");
+            ckbVideo.Icon = Image.FromFile(_pathicon + "normalMode/video.png");
             ckbVideo.TitleText = "视频";
             ckbVideo.DescriptionText = "常用的视频文件,包括mp4,rmvb,avi等";
 
-            ckbOther.CheckedIcon = Image.FromFile(_pathicon + "normalMode\\checked.png");
-            ckbOther.UncheckIcon = Image.FromFile(_pathicon + "normalMode\\uncheck.png");
-            ckbOther.Icon = Image.FromFile(_pathicon + "normalMode\\other.png");
+            ckbOther.CheckedIcon = Image.FromFile(_pathicon + "normalMode/checked.png");
+            ckbOther.UncheckIcon = Image.FromFile(_pathicon + "normalMode/uncheck.png");
+            ckbOther.Icon = Image.FromFile(_pathicon + "normalMode/other.png");
             ckbOther.TitleText = "其它";
             ckbOther.DescriptionText = "除以上几种文件类型的文件";
         }

@@ -49,13 +49,13 @@ namespace DiskRecovery
 
             // Icons are read from an images folder under the startup folder; a missing file makes
             // the constructor throw.
-            _pathicon = Application.StartupPath + "\\images\\";
-            progressBar1.PauseIcon1 = Image.FromFile(_pathicon + @"scanForm\pause_01.png");
-            progressBar1.PauseIcon2 = Image.FromFile(_pathicon + @"scanForm\pause_02.png");
-            progressBar1.ContinueIcon1 = Image.FromFile(_pathicon + @"scanForm\continue_01.png");
-            progressBar1.ContinueIcon2 = Image.FromFile(_pathicon + @"scanForm\continue_02.png");
-            progressBar1.StopIcon1 = Image.FromFile(_pathicon + @"scanForm\stop_01.png");
-            progressBar1.StopIcon2 = Image.FromFile(_pathicon + @"scanForm\stop_02.png");
+            _pathicon = Application.StartupPath + "/images/";
+            progressBar1.PauseIcon1 = Image.FromFile(_pathicon + @"scanForm/pause_01.png");
+            progressBar1.PauseIcon2 = Image.FromFile(_pathicon + @"scanForm/pause_02.png");
+            progressBar1.ContinueIcon1 = Image.FromFile(_pathicon + @"scanForm/continue_01.png");
+            progressBar1.ContinueIcon2 = Image.FromFile(_pathicon + @"scanForm/continue_02.png");
+            progressBar1.StopIcon1 = Image.FromFile(_pathicon + @"scanForm/stop_01.png");
+            progressBar1.StopIcon2 = Image.FromFile(_pathicon + @"scanForm/stop_02.png");
             progressBar1.Value = 0;
             progressBar1.IsPause = false;
 
@@ -1024,6 +1024,8 @@ namespace DiskRecovery
         /// </summary>
         private void ListViewWidthUpdate()
         {
+            // Mono rescales the form for its fallback font inside InitializeComponent, before ListViewInit adds the columns.
+            if (lvFileList.Columns.Count == 0) return;
             int width = lvFileList.Width - 80 - 130 - 25;
 
             lvFileList.Columns[0].Width = width / 2;

@@ -19,16 +19,16 @@ namespace DiskRecovery
             InitializeComponent();
             // ArrowInit and the icon loads below build their paths from this, so it must be set
             // before them.
-            this._pathicon = Application.StartupPath + "\\images\\";
+            this._pathicon = Application.StartupPath + "/images/";
             this._scanningInfo = scanningInfo;
             this._nextForm = nextForm;
 
             ArrowInit();
 
             headItem.BackColor = Color.WhiteSmoke;
-            this.zoomControlEx1.CheckedIcon = Image.FromFile(_pathicon + "normalMode\\right_down.png");
-            this.zoomControlEx1.UncheckIcon = Image.FromFile(_pathicon + "normalMode\\right.png");
-            this.zoomControlEx1.ItemCheckedIcon = Image.FromFile(_pathicon + "normalMode\\checked_arrow.png");
+            this.zoomControlEx1.CheckedIcon = Image.FromFile(_pathicon + "normalMode/right_down.png");
+            this.zoomControlEx1.UncheckIcon = Image.FromFile(_pathicon + "normalMode/right.png");
+            this.zoomControlEx1.ItemCheckedIcon = Image.FromFile(_pathicon + "normalMode/checked_arrow.png");
             this.zoomControlEx1.ItemCheckedColor = Color.FromArgb(110, 200, 230);
             this.zoomControlEx1.ItemEnterColor = Color.FromArgb(190, 240, 247);
             this.zoomControlEx1.ItemLeaveColor = Color.Transparent;
@@ -61,9 +61,9 @@ namespace DiskRecovery
 
         private void ArrowInit()
         {
-            pbArrow1.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode\\arrow_checked_01.png");
+            pbArrow1.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode/arrow_checked_01.png");
 
-            lblArrow1.Icon = Image.FromFile(this._pathicon + "wizardMode\\arrow1_02.png");
+            lblArrow1.Icon = Image.FromFile(this._pathicon + "wizardMode/arrow1_02.png");
             lblArrow1.BackColor = Color.FromArgb(79, 213, 238);
             lblArrow1.TextColor = Color.White;
             // This centres the label over its arrow image and overrides the designer position,
@@ -71,16 +71,16 @@ namespace DiskRecovery
             lblArrow1.Left = (pbArrow1.Width - lblArrow1.Width) / 2 + pbArrow1.Left;
 
 
-            pbArrow2.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode\\arrow_uncheck_02.png");
+            pbArrow2.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode/arrow_uncheck_02.png");
 
-            lblArrow2.Icon = Image.FromFile(this._pathicon + "wizardMode\\arrow2_01.png");
+            lblArrow2.Icon = Image.FromFile(this._pathicon + "wizardMode/arrow2_01.png");
             lblArrow2.BackColor = Color.FromArgb(235, 235, 235);
             lblArrow2.TextColor = Color.Black;
             lblArrow2.Left = (pbArrow2.Width - lblArrow2.Width) / 2 + pbArrow2.Left;
 
-            pbArrow3.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode\\arrow_uncheck_02.png");
+            pbArrow3.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode/arrow_uncheck_02.png");
 
-            lblArrow3.Icon = Image.FromFile(this._pathicon + "wizardMode\\arrow3_01.png");
+            lblArrow3.Icon = Image.FromFile(this._pathicon + "wizardMode/arrow3_01.png");
             lblArrow3.BackColor = Color.FromArgb(235, 235, 235);
             lblArrow3.TextColor = Color.Black;
             lblArrow3.Left = (pbArrow3.Width - lblArrow3.Width) / 2 + pbArrow3.Left;

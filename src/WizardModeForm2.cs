@@ -41,7 +41,7 @@ namespace DiskRecovery
             // Paths are built from the executable's folder, not the working directory.
             // Image.FromFile throws if a file is missing and keeps the file open while the image
             // lives.
-            _pathicon = Application.StartupPath + "\\images\\";
+            _pathicon = Application.StartupPath + "/images/";
             
             _scanningInfo = scanningInfo;
             _nextForm = nextForm;
@@ -51,18 +51,18 @@ namespace DiskRecovery
             ArrowInit();
 
             #region 初始化选择扫描模式控件
-            rbRemoveFile.CheckedIcon = Image.FromFile(_pathicon + "wizardMode\\radio_checked.png");
-            rbRemoveFile.UncheckIcon = Image.FromFile(_pathicon + "wizardMode\\radio_uncheck.png");
+            rbRemoveFile.CheckedIcon = Image.FromFile(_pathicon + "wizardMode/radio_checked.png");
+            rbRemoveFile.UncheckIcon = Image.FromFile(_pathicon + "wizardMode/radio_uncheck.png");
             rbRemoveFile.TitleText = "误删除扫描";
             rbRemoveFile.DescriptionText = "误删除扫描模式，适用于恢复误删除、误清空回收站、分区提示格式化、分区变成raw格式无法打开。Shift+Del彻底删除或被其他软件删除的情况。如果文件目录及文件本身没有被其他数据覆盖，可以完整的恢复整个文件。如果在误删除扫描模式下没有找到您的文件，您可以尝试使用深度扫描模式。";
 
-            rbMagicUneraser.CheckedIcon = Image.FromFile(_pathicon + "wizardMode\\radio_checked.png");
-            rbMagicUneraser.UncheckIcon = Image.FromFile(_pathicon + "wizardMode\\radio_uncheck.png");
+            rbMagicUneraser.CheckedIcon = Image.FromFile(_pathicon + "wizardMode/radio_checked.png");
+            rbMagicUneraser.UncheckIcon = Image.FromFile(_pathicon + "wizardMode/radio_uncheck.png");
             rbMagicUneraser.TitleText = "深度扫描";
             rbMagicUneraser.DescriptionText = "深度扫描模式，根据文件数据结构匹配对应的文件类型，会将磁盘上所有文件都找出来，但没有文件名。扫描的时间根据文件结构的复杂程度和磁盘本身容量的大小而定。";
 
-            rbFormat.CheckedIcon = Image.FromFile(_pathicon + "wizardMode\\radio_checked.png");
-            rbFormat.UncheckIcon = Image.FromFile(_pathicon + "wizardMode\\radio_uncheck.png");
+            rbFormat.CheckedIcon = Image.FromFile(_pathicon + "wizardMode/radio_checked.png");
+            rbFormat.UncheckIcon = Image.FromFile(_pathicon + "wizardMode/radio_uncheck.png");
             rbFormat.TitleText = "误格式化扫描";
             rbFormat.DescriptionText = "恢复格式化的分区，适用于恢复被快速格式化的分区，且这个分区在格式化前后大小未发生改变。如果是Ghost误操作导致分区变化：如四个分区变成三个分区，请在首页选取相应的硬盘再点击深度搜索。";
             #endregion
@@ -71,8 +71,8 @@ namespace DiskRecovery
         {
             #region 初始化箭头
             //文件目录
-            pbArrow1.BackgroundImage = Image.FromFile(_pathicon + "wizardMode\\arrow_checked_01.png");
-            lblArrow1.Icon = Image.FromFile(_pathicon + "wizardMode\\arrow1_02.png");
+            pbArrow1.BackgroundImage = Image.FromFile(_pathicon + "wizardMode/arrow_checked_01.png");
+            lblArrow1.Icon = Image.FromFile(_pathicon + "wizardMode/arrow1_02.png");
             lblArrow1.BackColor = Color.FromArgb(79, 213, 238);
             lblArrow1.TextColor = Color.White;
             // This centres the label over its arrow image. For example, (282 - 161) / 2 + 20 = 80,
@@ -80,15 +80,15 @@ namespace DiskRecovery
             lblArrow1.Left = (pbArrow1.Width - lblArrow1.Width) / 2 + pbArrow1.Left;
 
             //扫描模式
-            pbArrow2.BackgroundImage = Image.FromFile(_pathicon + "wizardMode\\arrow_checked_02.png");
-            lblArrow2.Icon = Image.FromFile(_pathicon + "wizardMode\\arrow2_02.png");
+            pbArrow2.BackgroundImage = Image.FromFile(_pathicon + "wizardMode/arrow_checked_02.png");
+            lblArrow2.Icon = Image.FromFile(_pathicon + "wizardMode/arrow2_02.png");
             lblArrow2.BackColor = Color.FromArgb(79, 213, 238);
             lblArrow2.TextColor = Color.White;
             lblArrow2.Left = (pbArrow2.Width - lblArrow2.Width) / 2 + pbArrow2.Left;
 
             //文件类型
-            pbArrow3.BackgroundImage = Image.FromFile(_pathicon + "wizardMode\\arrow_uncheck_02.png");
-            lblArrow3.Icon = Image.FromFile(_pathicon + "wizardMode\\arrow3_01.png");
+            pbArrow3.BackgroundImage = Image.FromFile(_pathicon + "wizardMode/arrow_uncheck_02.png");
+            lblArrow3.Icon = Image.FromFile(_pathicon + "wizardMode/arrow3_01.png");
             lblArrow3.BackColor = Color.FromArgb(235, 235, 235);
             lblArrow3.TextColor = Color.Black;
             lblArrow3.Left = (pbArrow3.Width - lblArrow3.Width) / 2 + pbArrow3.Left;

@@ -49,45 +49,45 @@ namespace DiskRecovery
 			this.InitializeComponent();
 			// ArrowInit and all the icon loads build their paths from this, so it must be set
 			// first.
-			this._pathicon = Application.StartupPath + "\\images\\";
+			this._pathicon = Application.StartupPath + "/images/";
 			this._scanningInfo = scanningInfo;
 			this._nextForm = nextForm;
 			this.ArrowInit();
 			// Image.FromFile throws if an image file is missing under the startup folder, and then
 			// the form cannot be built.
-			this.ckbAllFile.CheckedIcon = Image.FromFile(this._pathicon + "normalMode\\checked.png");
-			this.ckbAllFile.UncheckIcon = Image.FromFile(this._pathicon + "normalMode\\uncheck.png");
-			this.ckbAllFile.Icon = Image.FromFile(this._pathicon + "normalMode\\allfile.png");
+			this.ckbAllFile.CheckedIcon = Image.FromFile(this._pathicon + "normalMode/checked.png");
+			this.ckbAllFile.UncheckIcon = Image.FromFile(this._pathicon + "normalMode/uncheck.png");
+			this.ckbAllFile.Icon = Image.FromFile(this._pathicon + "normalMode/allfile.png");
 			this.ckbAllFile.TitleText = "选择所有类型";
 			this.ckbAllFile.DescriptionText = "扫描所有类型文件，如不清楚找回的文件类型，请勾选此项选项";
-			this.ckbPicture.CheckedIcon = Image.FromFile(this._pathicon + "normalMode\\checked.png");
-			this.ckbPicture.UncheckIcon = Image.FromFile(this._pathicon + "normalMode\\uncheck.png");
-			this.ckbPicture.Icon = Image.FromFile(this._pathicon + "normalMode\\picture.png");
+			this.ckbPicture.CheckedIcon = Image.FromFile(this._pathicon + "normalMode/checked.png");
+			this.ckbPicture.UncheckIcon = Image.FromFile(this._pathicon + "normalMode/uncheck.png");
+			this.ckbPicture.Icon = Image.FromFile(this._pathicon + "normalMode/picture.png");
 			this.ckbPicture.TitleText = "图片";
 			this.ckbPicture.DescriptionText = "常用的图片文件和图片,包括jpg,png,gif等";
-			this.ckbDocument.CheckedIcon = Image.FromFile(this._pathicon + "normalMode\\checked.png");
-			this.ckbDocument.UncheckIcon = Image.FromFile(this._pathicon + "normalMode\\uncheck.png");
-			this.ckbDocument.Icon = Image.FromFile(this._pathicon + "normalMode\\document.png");
+			this.ckbDocument.CheckedIcon = Image.FromFile(this._pathicon + "normalMode/checked.png");
+			this.ckbDocument.UncheckIcon = Image.FromFile(this._pathicon + "normalMode/uncheck.png");
+			this.ckbDocument.Icon = Image.FromFile(this._pathicon + "normalMode/document.png");
 			this.ckbDocument.TitleText = "文档";
 			this.ckbDocument.DescriptionText = "文档类文件如office PDF等,包括doc,xls,ppt等";
-			this.ckbRAR.CheckedIcon = Image.FromFile(this._pathicon + "normalMode\\checked.png");
-			this.ckbRAR.UncheckIcon = Image.FromFile(this._pathicon + "normalMode\\uncheck.png");
-			this.ckbRAR.Icon = Image.FromFile(this._pathicon + "normalMode\\rar.png");
+			this.ckbRAR.CheckedIcon = Image.FromFile(this._pathicon + "normalMode/checked.png");
+			this.ckbRAR.UncheckIcon = Image.FromFile(this._pathicon + "normalMode/uncheck.png");
+			this.ckbRAR.Icon = Image.FromFile(this._pathicon + "normalMode/rar.png");
 			this.ckbRAR.TitleText = "压缩";
 			this.ckbRAR.DescriptionText = "常用的压缩文件,包括rar,zip,7z,cab等";
-			this.ckbAudio.CheckedIcon = Image.FromFile(this._pathicon + "normalMode\\checked.png");
-			this.ckbAudio.UncheckIcon = Image.FromFile(this._pathicon + "normalMode\\uncheck.png");
-			this.ckbAudio.Icon = Image.FromFile(this._pathicon + "normalMode\\audio.png");
+			this.ckbAudio.CheckedIcon = Image.FromFile(this._pathicon + "normalMode/checked.png");
+			this.ckbAudio.UncheckIcon = Image.FromFile(this._pathicon + "normalMode/uncheck.png");
+			this.ckbAudio.Icon = Image.FromFile(this._pathicon + "normalMode/audio.png");
 			this.ckbAudio.TitleText = "音频";
 			this.ckbAudio.DescriptionText = "常用的音乐和语音文件,包括mp3,wma等";
-			this.ckbVideo.CheckedIcon = Image.FromFile(this._pathicon + "normalMode\\checked.png");
-			this.ckbVideo.UncheckIcon = Image.FromFile(this._pathicon + "normalMode\\uncheck.png");
-			this.ckbVideo.Icon = Image.FromFile(this._pathicon + "normalMode\\video.png");
+			this.ckbVideo.CheckedIcon = Image.FromFile(this._pathicon + "normalMode/checked.png");
+			this.ckbVideo.UncheckIcon = Image.FromFile(this._pathicon + "normalMode/uncheck.png");
+			this.ckbVideo.Icon = Image.FromFile(this._pathicon + "normalMode/video.png");
 			this.ckbVideo.TitleText = "视频";
 			this.ckbVideo.DescriptionText = "常用的视频文件,包括mp4,rmvb,avi等";
-			this.ckbOther.CheckedIcon = Image.FromFile(this._pathicon + "normalMode\\checked.png");
-			this.ckbOther.UncheckIcon = Image.FromFile(this._pathicon + "normalMode\\uncheck.png");
-			this.ckbOther.Icon = Image.FromFile(this._pathicon + "normalMode\\other.png");
+			this.ckbOther.CheckedIcon = Image.FromFile(this._pathicon + "normalMode/checked.png");
+			this.ckbOther.UncheckIcon = Image.FromFile(this._pathicon + "normalMode/uncheck.png");
+			this.ckbOther.Icon = Image.FromFile(this._pathicon + "normalMode/other.png");
 			this.ckbOther.TitleText = "其它";
 			this.ckbOther.DescriptionText = "除以上几种文件类型的文件";
 		}
@@ -95,20 +95,20 @@ namespace DiskRecovery
 		private void ArrowInit()
 		{
 			// All three step arrows get the highlighted image and colour on this form.
-			this.pbArrow1.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode\\arrow_checked_01.png");
-			this.lblArrow1.Icon = Image.FromFile(this._pathicon + "wizardMode\\arrow1_02.png");
+			this.pbArrow1.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode/arrow_checked_01.png");
+			this.lblArrow1.Icon = Image.FromFile(this._pathicon + "wizardMode/arrow1_02.png");
 			this.lblArrow1.BackColor = Color.FromArgb(79, 213, 238);
 			this.lblArrow1.TextColor = Color.White;
 			// Centres the label over its arrow image. With width 282 and left 20, a label 161 wide
 			// lands at (282 - 161) / 2 + 20 = 80.
 			this.lblArrow1.Left = (this.pbArrow1.Width - this.lblArrow1.Width) / 2 + this.pbArrow1.Left;
-			this.pbArrow2.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode\\arrow_checked_02.png");
-			this.lblArrow2.Icon = Image.FromFile(this._pathicon + "wizardMode\\arrow2_02.png");
+			this.pbArrow2.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode/arrow_checked_02.png");
+			this.lblArrow2.Icon = Image.FromFile(this._pathicon + "wizardMode/arrow2_02.png");
 			this.lblArrow2.BackColor = Color.FromArgb(79, 213, 238);
 			this.lblArrow2.TextColor = Color.White;
 			this.lblArrow2.Left = (this.pbArrow2.Width - this.lblArrow2.Width) / 2 + this.pbArrow2.Left;
-			this.pbArrow3.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode\\arrow_checked_02.png");
-			this.lblArrow3.Icon = Image.FromFile(this._pathicon + "wizardMode\\arrow3_02.png");
+			this.pbArrow3.BackgroundImage = Image.FromFile(this._pathicon + "wizardMode/arrow_checked_02.png");
+			this.lblArrow3.Icon = Image.FromFile(this._pathicon + "wizardMode/arrow3_02.png");
 			this.lblArrow3.BackColor = Color.FromArgb(79, 213, 238);
 			this.lblArrow3.TextColor = Color.White;
 			this.lblArrow3.Left = (this.pbArrow3.Width - this.lblArrow3.Width) / 2 + this.pbArrow3.Left;
