@@ -9,11 +9,13 @@
 #include <dirent.h>
 #include <fcntl.h>
 #include <limits.h>
+#include <mntent.h>
 #include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/mount.h>
 #include <sys/stat.h>
 #include <sys/vfs.h>
 #include <time.h>
@@ -489,7 +491,9 @@ static int open_disk(int number, int flags, uint64_t *sectors)
     if (!disk_name(number, name)) return -1;
     *sectors = disk_sectors(name);
     snprintf(dev, sizeof dev, "/dev/%s", name);
-    return open(dev, flags | O_CLOEXEC);
+    int fd = open(dev, flags | O_CLOEXEC);
+    if (fd >= 0) posix_fadvise(fd, 0, 0, POSIX_FADV_DONTNEED);   // read the disk, not a stale cache of it
+    return fd;
 }
 
 int OnHDDRegenerator(int diskNumber)
@@ -505,14 +509,40 @@ int OnHDDRegenerator(int diskNumber)
     return ok;
 }
 
+/* like Windows locking a disk for raw writes: its mounted file systems are dismounted first
+ * (pass 1 only looks); the disk holding the system ("/") cannot be locked, so it returns 0 */
+static int dismount(int number)
+{
+    char name[32], part[300], real[PATH_MAX];
+    if (!disk_name(number, name)) return 0;
+    for (int pass = 0; pass < 2; pass++)
+    {
+        FILE *f = setmntent("/proc/mounts", "r");
+        struct mntent *m;
+        while (f && (m = getmntent(f)))
+        {
+            if (strncmp(m->mnt_fsname, "/dev/", 5) || !realpath(m->mnt_fsname, real)) continue;
+            const char *dev = real + 5;
+            snprintf(part, sizeof part, "/sys/block/%s/%s", name, dev);
+            if (strcmp(dev, name) && access(part, F_OK)) continue;
+            if (!pass && !strcmp(m->mnt_dir, "/")) { endmntent(f); return 0; }
+            if (pass) umount2(m->mnt_dir, MNT_DETACH);
+        }
+        if (f) endmntent(f);
+    }
+    return 1;
+}
+
 int OnDiskCloning(int sourceNumber, int targetNumber)
 {
     uint64_t src_sectors = 0, dst_sectors = 0;
     int ok = 0, in = -1, out = -1;
     if (sourceNumber != targetNumber)
     {
+        sync();     // what the source's file systems still hold in memory goes to the disk first
         in = open_disk(sourceNumber, O_RDONLY, &src_sectors);
-        out = open_disk(targetNumber, O_WRONLY, &dst_sectors);
+        if (in >= 0 && dismount(targetNumber))
+            out = open_disk(targetNumber, O_WRONLY, &dst_sectors);
     }
     if (in >= 0 && out >= 0 && dst_sectors >= src_sectors)
         ok = pass_disk(in, out, src_sectors);
