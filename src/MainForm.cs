@@ -70,7 +70,7 @@ namespace DiskRecovery
                     string name = info.Disk + ": " + info.Model + "(" + GetSizeString(info.DiskSize, 0, " ") + ")";
                     string disk = info.Disk;
                     int idx = -1;
-                    int.TryParse(disk.Substring(disk.Length - 1), out idx);
+                    int.TryParse(disk.Substring(disk.LastIndexOf('#') + 1), out idx);
                     if (idx < 0) continue;
                     _diskInfoList.Add(new DiskInfo(name, disk, idx, info.DiskSize));
                 }

@@ -165,7 +165,7 @@ namespace DiskRecovery
             // 
             // NormalModeForm1
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(11F, 24F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(890, 500);
             this.Controls.Add(this.lblMagicUneraser);
