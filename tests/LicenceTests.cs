@@ -42,6 +42,8 @@ namespace DiskRecovery.Tests
                 Kit.Messages.Clear();
                 Kit.Call(form, "UpdatesItem_Click", form, EventArgs.Empty);
                 CollectionAssert.AreEqual(new[] { "发现新版本，是否立即升级到最新版本？", "连接失败,请检查网络！" }, Kit.Messages);
+                File.Delete(target);
+                File.Delete(Path.Combine(Path.GetTempPath(), "missing.exe"));
             }
             Kit.Messages.Clear();
             Kit.Call(form, "UpdatesItem_Click", form, EventArgs.Empty);

@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -141,6 +144,34 @@ namespace DiskRecovery.Tests
             Kit.Answer = DialogResult.OK;
             CollectionAssert.AreEqual(new[] { "是否确认关闭程序？" }, Kit.Messages);
             Assert.IsTrue(_form.Visible);
+        }
+        [Test]
+        public void DeviceArrivalAndRemovalRefreshTheDriveLists()
+        {
+            var wizard = Kit.Get<ZoomControlEx>(Page(3), "zoomControlEx1");
+            Func<string, bool> listed = mount => wizard.Items.Any(i => i.Tag is DrivesInfo && ((DrivesInfo)i.Tag).Name == mount);
+            string usbMount;
+            using (var usb = new LoopImage(4))
+            {
+                usbMount = usb.MountPoint;
+                Assert.IsFalse(listed(usbMount));
+                DeviceChange(MainForm.DBT_DEVICEARRIVAL);
+                Assert.IsTrue(Kit.Pump(() => listed(usbMount), 10000));
+                Assert.IsTrue(Kit.Get<List<DiskInfo>>(_form, "_diskInfoList").Any(d => d.Name.Contains(usb.ImageFile)));
+            }
+            DeviceChange(MainForm.DBT_DEVICEREMOVECOMPLETE);
+            Assert.IsTrue(Kit.Pump(() => !listed(usbMount), 10000));
+            Assert.IsTrue(listed(_image.MountPoint));
+        }
+
+        /// <summary>
+        /// What Windows sends the main window when a device arrives or goes.
+        /// </summary>
+        private void DeviceChange(int change)
+        {
+            var message = Message.Create(_form.Handle, MainForm.WM_DEVICECHANGE, (IntPtr)change, IntPtr.Zero);
+            typeof(MainForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new[] { typeof(Message).MakeByRefType() }, null).Invoke(_form, new object[] { message });
         }
     }
 }

@@ -195,11 +195,20 @@ namespace DiskRecovery.Tests
             var png = (FileParameter)List.CurrentCacheItemsSource.Single(i => i.Text == "a.jpg").Tag;
             File.WriteAllBytes(Path.Combine(_image.MountPoint, "照片/a.jpg"), File.ReadAllBytes(Path.Combine(Application.StartupPath, "images/mainForm/logo.png")));
             using (var preview = new PreviewForm(ScanForm, png))
+            {
                 Assert.IsNotNull(Kit.Get<PictureBox>(preview, "pbImage").Image);
+                preview.Show();
+                preview.Close();
+                Assert.IsFalse(Directory.Exists(Kit.Get<string>(preview, "_folder")));
+            }
             File.WriteAllBytes(Path.Combine(_image.MountPoint, "照片/a.jpg"), _files["a.jpg"]);
             var txt = (FileParameter)List.CurrentCacheItemsSource.Single(i => i.Text == "e.txt").Tag;
             using (var preview = new PreviewForm(ScanForm, txt))
+            {
                 StringAssert.Contains("e.txt", Kit.Get<Label>(preview, "lblName").Text);
+                preview.Show();
+                preview.Close();
+            }
 
             ListViewItem row = List.CurrentCacheItemsSource.Single(i => i.Text == "e.txt");
             int index = List.CurrentCacheItemsSource.IndexOf(row);
