@@ -67,12 +67,16 @@ namespace DiskRecovery
         /// </summary>
         public void ReSet(List<ListViewItem> items)
         {
+            // Selection is kept by index, so an old one would point at a different row; Mono
+            // clears it through the old rows, so it goes while they are still the cache.
+            this.SelectedIndices.Clear();
             _cache = new List<ListViewItem>(items);
             Renew();
         }
 
         public void ItemsClear()
         {
+            this.SelectedIndices.Clear();
             _cache.Clear();
             Renew();
         }
@@ -118,8 +122,6 @@ namespace DiskRecovery
 
         private void Renew()
         {
-            // Selection is kept by index, so an old one would point at a different row.
-            this.SelectedIndices.Clear();
             this.VirtualListSize = _cache.Count;
             this.Invalidate();
         }

@@ -123,6 +123,17 @@ namespace DiskRecovery.Tests
         }
 
         [Test]
+        public void NarrowingTheListWhileARowPastTheNewCountIsSelectedKeepsTheMatchingFile()
+        {
+            Scan("lblRemoveFile_MouseClick", "ckbPicture", "ckbDocument");
+            List.SelectedIndices.Add(4);
+            Kit.Get<UserEditEx>(ScanForm, "editFindInfo").TextText = "c.p";
+            CollectionAssert.AreEqual(new[] { "c.pdf" }, Rows);
+            Assert.AreEqual("已显示文件：1个", Kit.Get<Label>(_form, "lblFileNum").Text);
+            Kit.Get<UserEditEx>(ScanForm, "editFindInfo").TextText = "";
+        }
+
+        [Test]
         public void CheckingANodeChecksItsRowsAndUncheckingAChildClearsItsParents()
         {
             Scan("lblFormat_MouseClick", "ckbPicture");
