@@ -101,7 +101,7 @@ namespace DiskRecovery
         }
         /// <summary>
         /// Every position set here overrides the designer layout. Images are read from the
-        /// images\childForm folder under the startup path, and Image.FromFile throws if a file is
+        /// images/childForm folder under the startup path, and Image.FromFile throws if a file is
         /// absent.
         /// </summary>
         private void FormInit(string text, string caption, MsgFormButtons buttons, MsgFormIcon icon, bool isRetry)

@@ -24,14 +24,14 @@ namespace DiskRecovery
         {
             InitializeComponent();
 
-            // StartupPath has no trailing separator, so the backslash here is what lets the icon
+            // StartupPath has no trailing separator, so the trailing '/' here is what lets the icon
             // names below be appended directly.
             _pathicon = Application.StartupPath + @"/images/";//设置图标的绝对地址
 
             _scanningInfo = scanningInfo;
             _nextForm = nextForm;
 
-            // Image.FromFile throws if the file is missing, so every icon under images\normalMode
+            // Image.FromFile throws if the file is missing, so every icon under images/normalMode
             // must ship with the program or the form cannot be built.
             this.lblRemoveFile.Icon = Image.FromFile(_pathicon + "normalMode/RemoveFile_01.png");
             this.lblRemoveFile.BackColor = _btnLeaveBackColor;

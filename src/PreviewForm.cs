@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace DiskRecovery
 {
     /// <summary>
-    /// 文件预览：把文件恢复到一个新的临时文件夹，图片直接显示，其它文件显示名称、大小和修改时间
+    /// 文件预览：图片恢复到一个新的临时文件夹后显示，其它文件只显示名称、大小和修改时间
     /// </summary>
     public class PreviewForm : SkinMain
     {
@@ -29,13 +29,13 @@ namespace DiskRecovery
             pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm/close_01.png");
 
             _folder = Path.Combine(Path.GetTempPath(), "DiskRecovery_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(_folder);
-            scanForm.RestoreFile(file.Num, _folder, file.Name);
 
             lblCaption.Text = "预览：" + file.Name;
             Image image = null;
             if (file.FileType == EnumFileType.Pic)
             {
+                Directory.CreateDirectory(_folder);
+                scanForm.RestoreFile(file.Num, _folder, file.Name);
                 image = LoadImage(Path.Combine(_folder, file.Name));
             }
             // 大小在字体缩放之后设定，位置由它计算

@@ -200,6 +200,15 @@ namespace DiskRecovery.Tests
         }
 
         [Test]
+        public void RestoringAFileIntoItsOwnFolderKeepsItsBytes()
+        {
+            Scan("lblRemoveFile_MouseClick", "ckbDocument");
+            var pdf = (FileParameter)List.CurrentCacheItemsSource.Single(i => i.Text == "c.pdf").Tag;
+            ScanForm.RestoreFile(pdf.Num, _image.MountPoint + "/文档", pdf.Name);
+            CollectionAssert.AreEqual(_files["c.pdf"], File.ReadAllBytes(Path.Combine(_image.MountPoint, "文档/c.pdf")));
+        }
+
+        [Test]
         public void PreviewShowsAPictureAndTheFactsOfOtherFiles()
         {
             Scan("lblRemoveFile_MouseClick", "ckbPicture", "ckbOther");
@@ -217,6 +226,7 @@ namespace DiskRecovery.Tests
             using (var preview = new PreviewForm(ScanForm, txt))
             {
                 StringAssert.Contains("e.txt", Kit.Get<Label>(preview, "lblName").Text);
+                Assert.IsFalse(Directory.Exists(Kit.Get<string>(preview, "_folder")), "a file only described was copied");
                 preview.Show();
                 preview.Close();
             }

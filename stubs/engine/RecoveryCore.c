@@ -17,14 +17,12 @@
 #include <string.h>
 #include <sys/mount.h>
 #include <sys/stat.h>
-#include <sys/vfs.h>
 #include <time.h>
 #include <unistd.h>
 
 #define FIRST_NUM 16
 #define ROOT_FAT32 2        /* EnumFileSystemType.FAT32 */
 #define ROOT_NTFS 5         /* EnumFileSystemType.NTFS */
-#define MSDOS_MAGIC 0x4d44
 #define CHUNK (1 << 20)
 #define SECTOR 512
 
@@ -196,6 +194,19 @@ void StopScan(void)
 
 /* ---------- scan ---------- */
 
+/* the FileSystemType the program sets for the drive (NormalModeForm2, WizardModeForm1): FAT32
+ * only when its file-system name, here the mount's type, reads "fat32" in any letter case */
+static uint64_t root_marker(const char *dir)
+{
+    uint64_t root = ROOT_NTFS;
+    FILE *f = setmntent("/proc/mounts", "r");
+    struct mntent *m;
+    while (f && (m = getmntent(f)))
+        if (!strcmp(m->mnt_dir, dir)) root = strcasecmp(m->mnt_type, "fat32") ? ROOT_NTFS : ROOT_FAT32;
+    if (f) endmntent(f);
+    return root;
+}
+
 struct walk
 {
     char path[PATH_MAX];
@@ -299,10 +310,9 @@ static int scan(const char *root, int magic)
 {
     static struct walk w;   // one scan at a time; too big for a thread stack
     struct stat st;
-    struct statfs sf;
     size_t len = strlen(root);
     DIR *d = opendir(root);
-    if (!d || len >= sizeof w.path || stat(root, &st) || statfs(root, &sf))
+    if (!d || len >= sizeof w.path || stat(root, &st))
     {
         if (d) closedir(d);
         return 0;
@@ -311,7 +321,7 @@ static int scan(const char *root, int magic)
     memcpy(w.path, root, len + 1);
     while (len > 1 && w.path[len - 1] == '/') w.path[--len] = 0;
     w.dev = st.st_dev;
-    w.root = sf.f_type == MSDOS_MAGIC ? ROOT_FAT32 : ROOT_NTFS;
+    w.root = root_marker(w.path);
     w.magic = magic;
     w.total = w.done = 0;
     w.start = now();
@@ -373,7 +383,9 @@ int OnRestoreFile(uint64_t num, const uint16_t *path, const uint16_t *name)
     char *dst = to8(path);
     for (char *p = dst; *p; p++) if (*p == '\\') *p = '/';
     int in = open(src, O_RDONLY | O_CLOEXEC), out = -1, ok = 0;
-    if (in >= 0) out = open(dst, O_WRONLY | O_CREAT | O_TRUNC | O_CLOEXEC, 0644);
+    struct stat si, so;     // the source itself as the destination: nothing is copied, it fails
+    int same = in >= 0 && !fstat(in, &si) && !stat(dst, &so) && si.st_dev == so.st_dev && si.st_ino == so.st_ino;
+    if (in >= 0 && !same) out = open(dst, O_WRONLY | O_CREAT | O_TRUNC | O_CLOEXEC, 0644);
     char *buf = malloc(CHUNK);
     if (out >= 0 && buf)
     {
