@@ -136,17 +136,20 @@ namespace DiskRecovery
             {
                 if (object.ReferenceEquals(_parent, parent)) return;
 
-                if (!(_parentnum == parent.Num))
+                if (parent != null && !(_parentnum == parent.Num))
                 {
                     throw new Exception("Num is different");
                 }
-                if (parent.IsFile)
+                if (parent != null && parent.IsFile)
                 {
                     throw new Exception("Parent must be folder");
                 }
                 if (_parent != null)
                 {
-                    _parent._children.Remove(this);
+                    lock (_parent._children)
+                    {
+                        _parent._children.Remove(this);
+                    }
                 }
                 _parent = parent;
                 if (_parent != null)
@@ -318,8 +321,8 @@ namespace DiskRecovery
                 {
                     this[i].Clear();
                 }
+                base.Clear();
             }
-            base.Clear();
         }
     }
 }

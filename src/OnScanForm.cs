@@ -106,6 +106,8 @@ namespace DiskRecovery
         public void ClearScan2()
         {
             _clearing = true;
+            progressBar1.Value = 0;
+            progressBar1.IsPause = false;
             Task task = Task.Factory.StartNew(() =>
             {
                 if (_listClear != null)
@@ -118,16 +120,12 @@ namespace DiskRecovery
                 _start = 0;//将当前读取位置置为0
                 _percent = 0;
                 _remainingTime = 0;
-                progressBar1.Value = 0;
-                progressBar1.IsPause = false;
                 if (_fileNumChanged != null) _fileNumChanged(0);
                 _fileList.Clear();
                 _directoryDictionary.Clear();
                 ImportDll.MemClear();
                 GC.Collect();
-
-                _clearing = false;
-            });
+            }).ContinueWith(t => _clearing = false);
         }
         /// <summary>
         /// Called from the clearing task, so it posts the work to the UI thread with BeginInvoke
@@ -177,6 +175,8 @@ namespace DiskRecovery
         public void ClearScan()
         {
             _clearing = true;
+            progressBar1.Value = 0;
+            progressBar1.IsPause = false;
             Task task = Task.Factory.StartNew(() =>
             {
                 if (_listClear != null)
@@ -188,16 +188,12 @@ namespace DiskRecovery
                 _start = 0;//将当前读取位置置为0
                 _percent = 0;
                 _remainingTime = 0;
-                progressBar1.Value = 0;
-                progressBar1.IsPause = false;
                 if (_fileNumChanged != null) _fileNumChanged(0);
                 _fileList.Clear();
                 _directoryDictionary.Clear();
                 ImportDll.MemClear();
                 GC.Collect();
-
-                _clearing = false;
-            });
+            }).ContinueWith(t => _clearing = false);
         }
 
         //等待清空结束后开始新的扫描
@@ -281,6 +277,7 @@ namespace DiskRecovery
                                     //开始扫描下一个分区
                                     drivesName = _scanningInfo.DrivesList[idx];
                                     _rootPartition = drivesName;
+                                    _percent = 0;
                                     Scan(drivesName);
                                     progressBar1.Value = 0;
                                 }
@@ -400,8 +397,11 @@ namespace DiskRecovery
             {
                 //选择恢复目录
                 string winLable = ExportFilePath();
-                if (string.IsNullOrEmpty(winLable)) return;
-                if (!Directory.Exists(winLable)) return;
+                if (string.IsNullOrEmpty(winLable) || !Directory.Exists(winLable))
+                {
+                    if (_scanning) ImportDll.ContinueScan();
+                    return;
+                }
                 // While RestoreForm is open, _reverting blocks a second restore and a rescan
                 // through CanClearScan.
                 _reverting = true;
@@ -433,6 +433,10 @@ namespace DiskRecovery
                 lvFileList.Invalidate();
                 ShowFilesMsg();
             }
+            else if (_scanning)
+            {
+                ImportDll.ContinueScan();
+            }
         }
         /// <summary>
         /// Single-file restore that pauses the native scan around the call whatever its state. The
@@ -462,10 +466,12 @@ namespace DiskRecovery
             _scanning = true;
             Task task = Task.Factory.StartNew(() =>
             {
-                if (!ImportDll.OnScan(Marshal.StringToHGlobalUni(name), _scanningInfo.IsFormated, _scanningInfo.IsMagicUneraser))
+                IntPtr p_name = Marshal.StringToHGlobalUni(name);
+                if (!ImportDll.OnScan(p_name, _scanningInfo.IsFormated, _scanningInfo.IsMagicUneraser))
                 {
                     MessageBox.Show("Fail");
                 }
+                Marshal.FreeHGlobal(p_name);
             });
         }
 
@@ -589,6 +595,7 @@ namespace DiskRecovery
             // to a folder.
             if (!ImportDll.GetParentAttrValue(parentNum, fileInfoStructPtr1))
             {
+                Marshal.FreeHGlobal(fileInfoStructPtr1);
                 fileParam.UnknownParent = true;
                 fileParam.RootPartition = _rootPartition;
                 return null;
@@ -980,8 +987,11 @@ namespace DiskRecovery
         //恢复文件
         private void RestoreFile(string filePath, ulong filenum, string fileName)
         {
-            ImportDll.OnRestoreFile(filenum,
-                Marshal.StringToHGlobalUni(filePath), Marshal.StringToHGlobalUni(fileName));
+            IntPtr path = Marshal.StringToHGlobalUni(filePath);
+            IntPtr name = Marshal.StringToHGlobalUni(fileName);
+            ImportDll.OnRestoreFile(filenum, path, name);
+            Marshal.FreeHGlobal(path);
+            Marshal.FreeHGlobal(name);
         }
 
         #endregion ----------------------------
@@ -1074,16 +1084,17 @@ namespace DiskRecovery
         /// <summary>
         /// Native pause callback. It blocks the thread that invoked it on a fresh event until
         /// Continue sets that event, so the scanner stays parked inside this call. A non-null _ma
-        /// means a pause is in progress, and a second Pause while paused does nothing.
+        /// means a pause is in progress, and a second Pause while paused does nothing. The bar
+        /// shows the pause on the UI thread unless Continue has already run by then.
         /// </summary>
         private void Pause()
         {
             if (_ma == null)
             {
                 _ma = new ManualResetEvent(false);
+                if (this.InvokeRequired) this.BeginInvoke(new Action(() => progressBar1.IsPause = _ma != null));
+                else progressBar1.IsPause = true;
                 _ma.WaitOne();
-                // Runs only after Continue has released the wait.
-                progressBar1.IsPause = true;
             }
         }
 
@@ -1131,6 +1142,7 @@ namespace DiskRecovery
             {
                 ImportDll.StopScan();
                 _scanning = false;
+                on_off = false;
             }
             ClearScan2();
             _scanningInfo.ScanMode = EnumScanMode.MagicUneraser;
@@ -1174,6 +1186,7 @@ namespace DiskRecovery
             if (mf2.ShowDialog() != DialogResult.OK) return;
             ImportDll.StopScan();
             _scanning = false;
+            on_off = false;
             tableLayoutPanel1.RowStyles[0].Height = 0;
         }
 
@@ -1330,7 +1343,7 @@ namespace DiskRecovery
             FileParameterList list = _fileList.Clone();
             foreach (FileParameter item in list)
             {
-                if (!item.IsFile) continue;
+                if (!_scanningInfo.IsMagicUneraser && !item.IsFile) continue;
                 if (item.Name.IndexOf(name) < 0) continue;
 
                 ListViewItem lvi = new ListViewItem();

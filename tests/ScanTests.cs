@@ -241,21 +241,37 @@ namespace DiskRecovery.Tests
         }
 
         [Test]
+        public void SettingParentToNullTakesTheNodeOutOfItsFolder()
+        {
+            var list = new FileParameterList();
+            FileParameter folder = list.CreateNewFileInfo("文档", 0, "", 2, 40, 5);
+            FileParameter file = list.CreateNewFileInfo("c.pdf", 1200, "", 0, 41, 40);
+            file.Parent = folder;
+            file.Parent = null;
+            Assert.IsNull(file.Parent);
+            Assert.AreEqual(0, folder.Children.Count);
+        }
+
+        [Test]
         public void PauseContinueAndStopFromTheProgressBar()
         {
             var info = Kit.Get<ScanInfo>(_form, "_scanningInfo");
-            Kit.Home(_form);
-            info.DrivesName = "/";
-            info.FileType = (int)EnumScanFileType.Other;
-            ScanForm.ScanDisk();
-            Assert.IsTrue(Kit.Pump(() => OnScanForm.GetPercent() > 0 && OnScanForm.GetPercent() < 10000, 20000));
-
+            var bar = Kit.Get<ProgressBarEx>(ScanForm, "progressBar1");
+            Action start = () =>
+            {
+                Kit.Home(_form);
+                info.DrivesName = "/";
+                info.FileType = (int)EnumScanFileType.Other;
+                ScanForm.ScanDisk();
+                Assert.IsTrue(Kit.Pump(() => OnScanForm.GetPercent() > 0 && OnScanForm.GetPercent() < 10000, 20000));
+            };
+            start();
             Kit.Call(ScanForm, "progressBar1_StartClick", ScanForm, Kit.Left);
             Kit.Pump(300);
             ushort paused = OnScanForm.GetPercent();
             Kit.Pump(1000);
             Assert.AreEqual(paused, OnScanForm.GetPercent(), "paused scan went on");
-            Assert.IsTrue(Kit.Get<ProgressBarEx>(ScanForm, "progressBar1").IsPause);
+            Assert.IsTrue(bar.IsPause);
 
             Kit.Call(ScanForm, "progressBar1_StartClick", ScanForm, Kit.Left);
             Assert.IsTrue(Kit.Pump(() => OnScanForm.GetPercent() != paused, 10000), "scan did not continue");
@@ -264,6 +280,26 @@ namespace DiskRecovery.Tests
             Assert.IsFalse(Kit.Get<bool>(ScanForm, "_scanning"));
             Assert.IsTrue(Kit.Pump(() => OnScanForm.GetPercent() == 20000, 10000), "engine did not stop");
             Assert.AreEqual(0, Kit.Get<TableLayoutPanel>(ScanForm, "tableLayoutPanel1").RowStyles[0].Height);
+
+            // 恢复 during a scan pauses it and lets it run on afterwards, also with no row checked
+            start();
+            ScanForm.RestoreFile();
+            Assert.IsTrue(Kit.Pump(() => OnScanForm.GetPercent() == 20000, 20000), "scan stayed paused");
+
+            start();
+            Kit.Call(ScanForm, "progressBar1_StartClick", ScanForm, Kit.Left);
+            Assert.IsTrue(Kit.Pump(() => List.ItemsCount > 0, 10000));
+            List.CurrentCacheItemsSource.OrderBy(i => ((FileParameter)i.Tag).Size).First().Checked = true;
+            Kit.Folder = Path.Combine(Path.GetTempPath(), "dr-restore-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Kit.Folder);
+            Kit.Messages.Clear();
+            Kit.Answers.Enqueue(DialogResult.OK);
+            Kit.Answers.Enqueue(DialogResult.Cancel);
+            ScanForm.RestoreFile();
+            Directory.Delete(Kit.Folder, true);
+            StringAssert.StartsWith("您已成功恢复1个文件", Kit.Messages.Last());
+            Assert.IsFalse(bar.IsPause, "the bar shows a pause while the scan runs");
+            Assert.IsTrue(Kit.Pump(() => OnScanForm.GetPercent() == 20000, 20000), "scan did not go on after the restore");
         }
     }
 }
