@@ -79,7 +79,9 @@ namespace DiskRecovery
         /// <param name="e"></param>
         private void pbClose_MouseLeave(object sender, EventArgs e)
         {
+            Image old = pbClose.BackgroundImage;
             pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm/close_01.png");
+            old.Dispose();
             pbClose.BackColor = Color.Transparent;
         }
 
@@ -90,7 +92,9 @@ namespace DiskRecovery
         /// <param name="e"></param>
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
+            Image old = pbClose.BackgroundImage;
             pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm/close_02.png");
+            old.Dispose();
             pbClose.BackColor = Color.Red;
         }
 
@@ -102,7 +106,9 @@ namespace DiskRecovery
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
             // The pressed look stays until MouseLeave restores the normal image.
+            Image old = pbClose.BackgroundImage;
             pbClose.BackgroundImage = Image.FromFile(_pathicon + @"childForm/close_03.png");
+            old.Dispose();
             pbClose.BackColor = Color.FromArgb(255, 128, 128);
         }
 

@@ -63,6 +63,7 @@ namespace DiskRecovery
 
             ((_workForms[3] as WizardModeForm1)).SetDrivesInfo(list);
 
+            _diskInfoList.RemoveAll(diskInfo => !list.Exists(info => info.Disk == diskInfo.Disk));
             foreach (DrivesInfo info in list)
             {
                 if (!ExistInfo(info, _diskInfoList))
@@ -1234,6 +1235,7 @@ namespace DiskRecovery
                     if (_hddRegeneratorForm.CanClose())
                     {
                         workPanel.Controls.Remove(_hddRegeneratorForm);
+                        _hddRegeneratorForm.Dispose();
                         _hddRegeneratorForm = null;
                         _isHDDRegenerator = false;
                     }
@@ -1292,6 +1294,7 @@ namespace DiskRecovery
                     if (_diskCloningForm.CanClose())
                     {
                         workPanel.Controls.Remove(_diskCloningForm);
+                        _diskCloningForm.Dispose();
                         _diskCloningForm = null;
                         _isDiskCloning = false;
                     }
@@ -1305,6 +1308,7 @@ namespace DiskRecovery
                     if (_hddRegeneratorForm.CanClose())
                     {
                         workPanel.Controls.Remove(_hddRegeneratorForm);
+                        _hddRegeneratorForm.Dispose();
                         _hddRegeneratorForm = null;
                         _isHDDRegenerator = false;
                     }

@@ -277,19 +277,25 @@ namespace DiskRecovery
         {
             // Each hover or press state reloads its image from disk, so all three close images
             // must exist beside the executable.
+            Image old = pbClose.BackgroundImage;
             pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm/close_01.png");
+            old.Dispose();
             pbClose.BackColor = Color.Transparent;
         }
 
         private void pbClose_MouseEnter(object sender, EventArgs e)
         {
+            Image old = pbClose.BackgroundImage;
             pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm/close_02.png");
+            old.Dispose();
             pbClose.BackColor = Color.Red;
         }
 
         private void pbClose_MouseDown(object sender, MouseEventArgs e)
         {
+            Image old = pbClose.BackgroundImage;
             pbClose.BackgroundImage = Image.FromFile(_pathicon + "childForm/close_03.png");
+            old.Dispose();
             pbClose.BackColor = Color.FromArgb(255, 128, 128);
         }
 

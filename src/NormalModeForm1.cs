@@ -253,14 +253,12 @@ namespace DiskRecovery
                 // again.
                 _scanningInfo.DrivesList.Clear();
 
-                // If the drive list is empty, the loop body never runs. ScanMode and IsMoreDisk
-                // then keep their earlier values, but the next step is still started.
+                // These are set before the loop, so they hold even when the drive list is empty
+                // or every drive is a system drive.
+                _scanningInfo.IsMoreDisk = true;
+                _scanningInfo.ScanMode = EnumScanMode.RecycleBin;
                 foreach (DrivesInfo drivesInfo in _drivesInfoList)
                 {
-                    // These are set on every pass, so any non-empty drive list leaves them set
-                    // even when every drive is a system drive.
-                    _scanningInfo.IsMoreDisk = true;
-                    _scanningInfo.ScanMode = EnumScanMode.RecycleBin;
                     if (!drivesInfo.IsSystem)
                     {
                         // DrivesName ends up as the last non-system drive. For example, drives C

@@ -127,7 +127,7 @@ namespace DiskRecovery
             {
                 txtPanel.Top = 1; txtPanel.Left = 1;
                 txtPanel.BackColor = _textBackColor;
-                txtPanel.Width = this.Width - 2;
+                txtPanel.Width = this.Width - this.Height;
                 txtPanel.Height = this.Height - 2;
                 txtEdit.Font = TextFont;
                 txtEdit.Text = _text;
@@ -147,8 +147,7 @@ namespace DiskRecovery
                 pbIcon.Width = this.Height - 2;
                 pbIcon.Top = 1;
                 // The icon sits flush right inside the 1 px border: Width 199, Height 48 gives a
-                // 46 px square at Left 152. pbIcon was added to Controls before txtPanel, so it
-                // stays above the full-width panel.
+                // 46 px square at Left 152, and the text panel from Left 1 ends there, 151 wide.
                 pbIcon.Left = this.Width - pbIcon.Width - 1;
                 pbIcon.BackgroundImage = _icon;
                 pbIcon.BackColor = _iconBackColor;
@@ -199,6 +198,7 @@ namespace DiskRecovery
                 pen.Dispose();
                 ShowMsg();
             }
+            base.OnPaint(e);
         }
 
         private void lblEdit_MouseDown(object sender, MouseEventArgs e)

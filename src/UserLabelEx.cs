@@ -58,7 +58,7 @@ namespace DiskRecovery
                 }
                 this.Invalidate();
             }
-            get { return label1.Text; }
+            get { return _text; }
         }
         public Font TextFont
         {
@@ -100,7 +100,7 @@ namespace DiskRecovery
                     label1.Top = (this.Height - label1.Height) / 2;
                     pbIcon.Top = 0;
                     label1.Left = _leftSpace + (this.Width - label1.Width - pbIcon.Width - _space) / 2;
-                    pbIcon.Left = _leftSpace + label1.Left + label1.Width + _space;
+                    pbIcon.Left = label1.Left + label1.Width + _space;
                 }
             }
             else
@@ -109,7 +109,7 @@ namespace DiskRecovery
                 label1.Font = TextFont; label1.Text = _text; label1.ForeColor = _textColor;
                 pbIcon.Top = 0;
                 pbIcon.Left = _leftSpace;
-                label1.Left = pbIcon.Width + _space;
+                label1.Left = _leftSpace + pbIcon.Width + _space;
                 label1.Top = (this.Height - label1.Height) / 2;
                 // Width is recomputed on each paint from the icon, the label and both spacings,
                 // plus 10 px.

@@ -167,6 +167,7 @@ namespace DiskRecovery
         {
             ClearControls();
             _itemList.Remove(item);
+            if (object.ReferenceEquals(item, _selectedItem)) _selectedItem = null;
         }
         public void ClearItem()
         {
@@ -259,6 +260,7 @@ namespace DiskRecovery
             lineEx1.Left = label1.Left + label1.Width + 5;
             // The line runs from 5 px past the title to 30 px short of the right edge.
             lineEx1.Width = this.Width - lineEx1.Left - 30;
+            base.OnPaint(e);
         }
 
 

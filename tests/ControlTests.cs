@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -22,6 +23,16 @@ namespace DiskRecovery.Tests
                 Kit.Call(bar, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, x, 15, 0));
             Kit.Call(bar, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 860, 15, 0));
             CollectionAssert.AreEqual(new[] { "start", "stop" }, raised);
+        }
+
+        [Test]
+        public void FilterBoxWithItsIconOnTheRightKeepsTheTextLeftOfTheIcon()
+        {
+            var edit = new UserEditEx { Width = 199, Height = 27, IconRight = true };
+            using (var bitmap = new Bitmap(199, 27))
+            using (var g = Graphics.FromImage(bitmap))
+                Kit.Call(edit, "OnPaint", new PaintEventArgs(g, edit.ClientRectangle));
+            Assert.LessOrEqual(Kit.Get<Panel>(edit, "txtPanel").Right, Kit.Get<PictureBox>(edit, "pbIcon").Left);
         }
 
         [Test]

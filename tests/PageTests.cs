@@ -150,10 +150,11 @@ namespace DiskRecovery.Tests
         {
             var wizard = Kit.Get<ZoomControlEx>(Page(3), "zoomControlEx1");
             Func<string, bool> listed = mount => wizard.Items.Any(i => i.Tag is DrivesInfo && ((DrivesInfo)i.Tag).Name == mount);
-            string usbMount;
+            string usbMount, usbFile;
             using (var usb = new LoopImage(4))
             {
                 usbMount = usb.MountPoint;
+                usbFile = usb.ImageFile;
                 Assert.IsFalse(listed(usbMount));
                 DeviceChange(MainForm.DBT_DEVICEARRIVAL);
                 Assert.IsTrue(Kit.Pump(() => listed(usbMount), 10000));
@@ -162,6 +163,7 @@ namespace DiskRecovery.Tests
             DeviceChange(MainForm.DBT_DEVICEREMOVECOMPLETE);
             Assert.IsTrue(Kit.Pump(() => !listed(usbMount), 10000));
             Assert.IsTrue(listed(_image.MountPoint));
+            Assert.IsFalse(Kit.Get<List<DiskInfo>>(_form, "_diskInfoList").Any(d => d.Name.Contains(usbFile)), "the removed disk is still offered");
         }
 
         /// <summary>
